@@ -43,7 +43,7 @@ namespace MMtoolEntity
         {
             // A new GUID each call gives a fresh file name, so earlier releases are not
             // overwritten; the config is reread from XML on every call.
-            string fileName = MMtoolsConfig.LoadFromXML().TempPath + "\\" + Guid.NewGuid().ToString() + this.Suffix;
+            string fileName = Path.Combine(MMtoolsConfig.LoadFromXML().TempPath, Guid.NewGuid().ToString() + this.Suffix);
             // Throws if the temp folder does not exist.
             File.WriteAllBytes(fileName, this.Data);
             return fileName;
