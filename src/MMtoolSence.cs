@@ -56,8 +56,7 @@ namespace MMtoolEntity
         }
 
         /// <summary>
-        /// Never created in the constructor, so MaterialGroups stays null on a new scene and must
-        /// be checked before use.
+        /// Created in the constructor, so MaterialGroups is never null on a new scene.
         /// </summary>
         private MMtoolMaterialGroupCollection materialGroups;
         /// <summary>
@@ -98,12 +97,13 @@ namespace MMtoolEntity
         }
 
         /// <summary>
-        /// Only Materials is initialised here.
+        /// Materials and MaterialGroups are both created here.
         /// </summary>
         public MMtoolSence()
             : base()
         {
             this.materials = new MMtoolMaterialCollection(this);
+            this.materialGroups = new MMtoolMaterialGroupCollection(this);
         }
     }
 }
