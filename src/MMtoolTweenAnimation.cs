@@ -39,7 +39,7 @@ namespace MMtoolEntity
             get { return tweenFrames; }
         }
         /// <summary>
-        /// 补幀動畫集合类型
+        /// 补帧动画集合类型
         /// </summary>
         [Serializable]
         public class MMtoolTweenFrameCollection : ItemCollection<MMtoolTweenAnimation, MMtoolTweenFrame>
