@@ -10,10 +10,6 @@ namespace ObjectPersistenceLib
     [Serializable]
     public class ObjectPersistence<T>
     {
-        public ObjectPersistence()
-        {
-        }
-
 #pragma warning disable SYSLIB0011
         /// <summary>
         /// 保存到文件
